@@ -1,4 +1,5 @@
 using TypedFactoryFacilityDemo.Interfaces;
+using TypedFactoryFacilityDemo.Structs;
 
 namespace TypedFactoryFacilityDemo.Factories
 {
@@ -17,11 +18,10 @@ namespace TypedFactoryFacilityDemo.Factories
         }
         public IProductImporter GetFactory(string storage)
         {
-            // This literal must match Storage.AzureTableStorage. Any other value, including null,
-            // falls through to the SQL importer.
+            // Any other value, including null, falls through to the SQL importer.
             switch (storage)
             {
-                case "AzureTableStorage":
+                case Storage.AzureTableStorage:
 
                     return _factory.GetBlobStorageImporter();
                     
