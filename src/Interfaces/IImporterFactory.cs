@@ -11,6 +11,6 @@ namespace TypedFactoryFacilityDemo.Interfaces
         /// <summary>
         /// A void method on a typed factory releases the given component back to the container.
         /// </summary>
-        void Destroy(IProductImporter factory);
+        void Destroy(IProductImporter importer);
     }
 }
