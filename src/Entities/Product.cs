@@ -6,7 +6,7 @@ namespace TypedFactoryFacilityDemo.Entities
     public class Product
     {
         public string Name { get; set; }
-        public bool IsOutOfSTock { get; set; }
+        public bool IsOutOfStock { get; set; }
         public decimal Price { get; set; }
         public int CategoryId { get; set; }
         public string Origin { get; set; }
