@@ -1,4 +1,3 @@
-using Castle.MicroKernel.Resolvers;
 using Castle.Windsor;
 using Castle.Windsor.Installer;
 using System;
