@@ -18,7 +18,8 @@ namespace TypedFactoryFacilityDemo.Factories
         }
         public IProductImporter GetFactory(string storage)
         {
-            // Any other value, including null, falls through to the SQL importer.
+            // Any value other than Storage.AzureTableStorage, including null, falls through to the
+            // SQL importer.
             switch (storage)
             {
                 case Storage.AzureTableStorage:
